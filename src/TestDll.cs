@@ -8,8 +8,7 @@ namespace MyTestDll
     {   
 
         /// <summary>
-        /// Set from the shared DBInfo connection at the start of each call; the connection itself
-        /// is not owned by this instance.
+        /// Never assigned or read: each method takes a connection of its own from DBInfo.
         /// </summary>
         OracleConnection dbConn = null;
         /// <summary>
@@ -17,7 +16,7 @@ namespace MyTestDll
         /// </summary>
         OracleCommand sqlCmd = null;
         /// <summary>
-        /// Reassigned by every method, so an instance keeps only the command from its latest call.
+        /// Never assigned or read: each method builds a command of its own.
         /// </summary>
         OracleCommand selectCmd = null;
         /// <summary>
@@ -38,18 +37,16 @@ namespace MyTestDll
         public string Sp_Check_Pcbasn(string v_sn,string v_test_station, string v_emp_id, string v_test_result)
         {
             
-            // This is the static connection shared by every caller, so concurrent calls from
-            // different threads open, use and close the same object.
-            dbConn = DBInfo.getErpConn;
+            // DBInfo hands every call a new connection, so concurrent calls from different
+            // threads don't open, use and close the same object.
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
                 // A new command is built on every call, so the parameter collection starts empty
                 // and the names added below cannot collide with an earlier call's.
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
-                // The connection is only opened when it is not already open. That lets a call made
-                // while another is still running reuse the open connection instead of failing on a
-                // second Open.
+                // The connection is only opened when it is not already open.
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
 
@@ -97,8 +94,8 @@ namespace MyTestDll
             }
             finally
             {
-                // Runs on success and on failure, so the shared connection is closed after every
-                // call, even one that another caller opened.
+                // Runs on success and on failure, so this call's connection is closed after every
+                // call.
                 dbConn.Close();
 
             }
@@ -112,10 +109,10 @@ namespace MyTestDll
         public string Sp_Get_sn_BySeid(string v_po_no, string v_seid, string v_sn)
         {
 
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -154,7 +151,7 @@ namespace MyTestDll
             }
             finally
             {
-                // Closes the shared connection even when another caller is still using it.
+                // Closes this call's connection only.
                 dbConn.Close();
 
             }
@@ -167,10 +164,10 @@ namespace MyTestDll
         public string Sp_Get_Sn_Byseid_Device(string v_po_no, string v_seid, string v_device, string v_sn)
         {
 
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -222,10 +219,10 @@ namespace MyTestDll
         public string Sp_Get_Card_ByUID(string v_po_no,string v_uid, string v_seid, string v_card)
         {
 
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -275,10 +272,10 @@ namespace MyTestDll
         public string Sp_Get_Card_Byseid(string v_po_no,  string v_seid, string v_card)
         {
 
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -325,10 +322,10 @@ namespace MyTestDll
         public string Sp_Get_sn_ByEMI(string v_po_no, string v_emi, string v_sn)
         {
 
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -378,10 +375,10 @@ namespace MyTestDll
         public string Sp_Upload_Result_Infor(string v_sn, string v_test_flag, string v_emp_id, string v_pc_name, string v_test_station,string v_po_no,string v_itemname,string v_project,string v_seid,string v_test_result)
         {
 
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -458,10 +455,10 @@ namespace MyTestDll
         public string Sp_Upload_Result_Infor2(string v_sn, string v_test_flag, string v_emp_id, string v_pc_name, string v_test_station, string v_po_no, string v_itemname, string v_project, string v_seid, string v_test_result)
         {
 
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -534,10 +531,10 @@ namespace MyTestDll
         /// </summary>
         public string Sp_Getsn_Tobe_Print(string v_sn_no, string v_seid, string v_card_no, string v_ip, string v_result)
         {
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -591,10 +588,10 @@ namespace MyTestDll
         /// </summary>
         public string Sp_Getsn_Tobe_Print_iccid(string v_sn_no, string v_seid, string v_card_no, string v_iccid, string v_ip, string v_result)
         {
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -654,10 +651,10 @@ namespace MyTestDll
         /// </summary>
         public bool Sp_Delete_Tobe_Print(string v_ip, string v_result)
         {
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -714,10 +711,10 @@ namespace MyTestDll
         /// </summary>
         public bool Sp_Check_Printed_Or_Not(string v_sn, string v_yn)
         {
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -770,10 +767,10 @@ namespace MyTestDll
         public string New_Get_uid_Byseid(string v_po_no,  string v_seid, string v_uid, string v_card)
         {
 
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();
@@ -835,10 +832,10 @@ namespace MyTestDll
             , string v_project, string v_emp_id, string v_result)
         {
 
-            dbConn = DBInfo.getErpConn;
+            OracleConnection dbConn = DBInfo.getErpConn;
             try
             {
-                selectCmd = dbConn.CreateCommand();
+                OracleCommand selectCmd = dbConn.CreateCommand();
 
                 if (dbConn.State != ConnectionState.Open)
                     dbConn.Open();

@@ -1,10 +1,8 @@
 using System;
+using System.Threading.Tasks;
 using MyTestDll;
 using MySqlConnector;
 using Xunit;
-
-// Every TestDll call shares DBInfo's one static connection, so the tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace MyTestDll.Tests
 {
@@ -49,6 +47,18 @@ namespace MyTestDll.Tests
             AddUnit();
             Assert.Equal("1", testDll.Sp_Check_Pcbasn("SN" + id, "ICT", "E01", ""));
             Assert.Equal("0", testDll.Sp_Check_Pcbasn("NO" + id, "ICT", "E01", ""));
+
+            // A station's threads check at once through the one TestDll.
+            Task<string>[] checks = new Task<string>[8];
+            for (int t = 0; t < checks.Length; t++)
+                checks[t] = Task.Factory.StartNew(() =>
+                {
+                    string replies = "";
+                    for (int i = 0; i < 20; i++)
+                        replies += testDll.Sp_Check_Pcbasn("SN" + id, "ICT", "E01", "");
+                    return replies;
+                }, TaskCreationOptions.LongRunning);
+            Assert.All(checks, check => Assert.Equal(new string('1', 20), check.Result));
         }
 
         [Fact]
