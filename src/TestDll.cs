@@ -12,7 +12,7 @@ namespace MyTestDll
         /// </summary>
         OracleConnection dbConn = null;
         /// <summary>
-        /// Never assigned or read by the methods shown.
+        /// Never assigned or read.
         /// </summary>
         OracleCommand sqlCmd = null;
         /// <summary>
@@ -20,7 +20,7 @@ namespace MyTestDll
         /// </summary>
         OracleCommand selectCmd = null;
         /// <summary>
-        /// Never assigned or read by the methods shown.
+        /// Never assigned or read.
         /// </summary>
         OracleDataReader odrReader = null;
 
