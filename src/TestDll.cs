@@ -8,17 +8,9 @@ namespace MyTestDll
     {   
 
         /// <summary>
-        /// Never assigned or read: each method takes a connection of its own from DBInfo.
-        /// </summary>
-        OracleConnection dbConn = null;
-        /// <summary>
         /// Never assigned or read.
         /// </summary>
         OracleCommand sqlCmd = null;
-        /// <summary>
-        /// Never assigned or read: each method builds a command of its own.
-        /// </summary>
-        OracleCommand selectCmd = null;
         /// <summary>
         /// Never assigned or read.
         /// </summary>
